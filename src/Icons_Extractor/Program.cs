@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+
+namespace Icons_Extractor
+{
+    static class Program
+    {
+        /// <summary>
+        /// Searches IconFinder for QUERY [CATEGORY [PAGE]], prints the icon urls and the result
+        /// count, then opens the message box.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            IconFinder finder = new IconFinder();
+            foreach (string icon in finder.GetIcons(args.Length > 0 ? args[0] : "", args.Length > 1 ? args[1] : "", args.Length > 2 ? args[2] : "1"))
+                Console.WriteLine(icon);
+            Console.WriteLine(finder.PageCount());
+
+            Application.EnableVisualStyles();
+            Application.Run(new Frmmsg());
+        }
+    }
+}
