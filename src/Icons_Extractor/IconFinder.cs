@@ -37,13 +37,11 @@ namespace Icons_Extractor
         {
             List<string> Icons = new List<string>();
 
-            StrURL = string.Format("http://www.iconfinder.com/xml/search/?q={0}&c={1}&p={2}&min={3}&max={4}&api_key={5}", Q, C, P, Min, Max, Key);
+            StrURL = string.Format("http://www.iconfinder.com/xml/search/?q={0}&c={1}&p={2}&min={3}&max={4}&api_key={5}", Uri.EscapeDataString(Q), C, P, Min, Max, Key);
 
-            // readXml also sets PgeCont, so PageCount reflects this call only if the request got a
-            // response.
+            // readXml also sets PgeCont, so PageCount reflects this call only.
             List<string> found = GetXmlContent(readXml(StrURL));
-            // Any network or XML failure gives null here, so the caller gets an empty list, never
-            // null.
+            // A network or XML failure throws to the caller; found is never null.
             if (found != null)
                 Icons.AddRange(found);
             return Icons;
@@ -88,7 +86,7 @@ namespace Icons_Extractor
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
 
@@ -102,6 +100,9 @@ namespace Icons_Extractor
 
             StreamReader streamReader = null;
 
+            // Cleared before the request, so a failed search leaves no count from the previous one.
+            PgeCont = String.Empty;
+
             try
             {
                 httpReq = (HttpWebRequest)WebRequest.Create(sUrl);
@@ -111,10 +112,6 @@ namespace Icons_Extractor
                 string result = streamReader.ReadToEnd();
 
                 res = new StringReader(result);
-
-                // Cleared only once a response arrives; if the request throws, the previous count
-                // stays.
-                PgeCont = String.Empty;
 
                 MatchCollection pgNo = Regex.Matches(result, @"(<opensearch:totalResults>(\d+)</opensearch:totalResults>)", RegexOptions.IgnoreCase);
 
@@ -127,7 +124,7 @@ namespace Icons_Extractor
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
             finally
             {

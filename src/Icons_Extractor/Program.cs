@@ -7,15 +7,23 @@ namespace Icons_Extractor
     {
         /// <summary>
         /// Searches IconFinder for QUERY [CATEGORY [PAGE]], prints the icon urls and the result
-        /// count, then opens the message box.
+        /// count (or the error of a failed search), then opens the message box.
         /// </summary>
         [STAThread]
         static void Main(string[] args)
         {
             IconFinder finder = new IconFinder();
-            foreach (string icon in finder.GetIcons(args.Length > 0 ? args[0] : "", args.Length > 1 ? args[1] : "", args.Length > 2 ? args[2] : "1"))
-                Console.WriteLine(icon);
-            Console.WriteLine(finder.PageCount());
+            try
+            {
+                foreach (string icon in finder.GetIcons(args.Length > 0 ? args[0] : "", args.Length > 1 ? args[1] : "", args.Length > 2 ? args[2] : "1"))
+                    Console.WriteLine(icon);
+                Console.WriteLine(finder.PageCount());
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("Search failed: " + e.Message);
+                Environment.ExitCode = 1;
+            }
 
             Application.EnableVisualStyles();
             Application.Run(new Frmmsg());

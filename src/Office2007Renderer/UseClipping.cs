@@ -19,10 +19,12 @@ namespace Office2007Renderer
             _old = g.Clip;
 
             // Intersects with the current clip rather than replacing it, so drawing stays inside
-            // both areas; the clone leaves the saved region unchanged.
+            // both areas; the clone leaves the saved region unchanged. The Clip setter copies the
+            // region, so the clone is released at once and the saved one on Dispose.
             Region r = _old.Clone();
             r.Intersect(path);
             _g.Clip = r;
+            r.Dispose();
         }
 
         public UseClipping(Graphics g, Region region)
@@ -33,11 +35,13 @@ namespace Office2007Renderer
             Region r = _old.Clone();
             r.Intersect(region);
             _g.Clip = r;
+            r.Dispose();
         }
 
         public void Dispose()
         {
             _g.Clip = _old;
+            _old.Dispose();
         }
     }
 }

@@ -32,13 +32,13 @@ namespace Icons_Extractor.Tests
         }
 
         [Fact]
-        public void UnreachableServiceGivesNoIconsAndKeepsTheLastCount()
+        public void UnreachableServiceThrowsAndClearsTheLastCount()
         {
             IconFinder finder = new IconFinder();
             finder.GetIcons("cat", "", "1");
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
-            Assert.Empty(finder.GetIcons("cat", "", "1"));
-            Assert.Equal("5", finder.PageCount());
+            Assert.Throws<WebException>(() => finder.GetIcons("cat", "", "1"));
+            Assert.Equal("", finder.PageCount());
         }
     }
 }
