@@ -16,7 +16,7 @@ namespace Icons_Extractor
     public class IconFinder
     {
         string StrURL = "";
-        string PgeCont = "";
+        string pageCount = "";
 
         /// <summary>
         /// IconFinder API Key
@@ -39,7 +39,7 @@ namespace Icons_Extractor
 
             StrURL = string.Format("http://www.iconfinder.com/xml/search/?q={0}&c={1}&p={2}&min={3}&max={4}&api_key={5}", Uri.EscapeDataString(Q), C, P, Min, Max, Key);
 
-            // readXml also sets PgeCont, so PageCount reflects this call only.
+            // readXml also sets pageCount, so PageCount reflects this call only.
             List<string> found = GetXmlContent(readXml(StrURL));
             // A network or XML failure throws to the caller; found is never null.
             if (found != null)
@@ -53,7 +53,7 @@ namespace Icons_Extractor
         /// <returns>page number</returns>
         public string PageCount()
         {
-            return PgeCont;
+            return pageCount;
         }
 
         List<string> GetXmlContent(StringReader sr)
@@ -101,7 +101,7 @@ namespace Icons_Extractor
             StreamReader streamReader = null;
 
             // Cleared before the request, so a failed search leaves no count from the previous one.
-            PgeCont = String.Empty;
+            pageCount = String.Empty;
 
             try
             {
@@ -118,7 +118,7 @@ namespace Icons_Extractor
                 // With several matches the last one wins; only the digits are kept.
                 if (pgNo.Count > 0)
                     for (int i = 0; i <= pgNo.Count - 1; i++)
-                        PgeCont = pgNo[i].Groups[2].Value;
+                        pageCount = pgNo[i].Groups[2].Value;
 
                 return res;
             }
