@@ -41,9 +41,7 @@ namespace Icons_Extractor
 
             // readXml also sets pageCount, so PageCount reflects this call only.
             List<string> found = GetXmlContent(readXml(StrURL));
-            // A network or XML failure throws to the caller; found is never null.
-            if (found != null)
-                Icons.AddRange(found);
+            Icons.AddRange(found);
             return Icons;
         }
 
